@@ -1,0 +1,15 @@
+using System.Windows.Forms;
+using RaldeRel.GUI.Util;
+
+namespace RaldeRel.GUI
+{
+    /// <summary>
+    /// Adds nothing to ViewBase, and the constructor only runs the base constructor.
+    /// </summary>
+    internal class FeedbackView : ViewBase
+    {
+        public FeedbackView()
+        {
+        }
+    }
+}
