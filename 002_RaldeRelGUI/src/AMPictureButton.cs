@@ -1,4 +1,3 @@
-using RaldeRel.GUI.Util;
 using System.Collections.Generic;
 using System.Windows.Forms;
 

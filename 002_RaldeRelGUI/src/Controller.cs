@@ -168,7 +168,6 @@ internal static string GetLanguageID()
 
 
             //逻辑处理一下，用户选择语言ID时，不用再重启程序
-            ConfigurationManager.AppSettings.Set("Language", value);
             LanguageProvider.SetLanguageId(value);
 
             string filePath = Process.GetCurrentProcess().MainModule.FileName + ".config";

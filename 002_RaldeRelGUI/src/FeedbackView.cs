@@ -1,5 +1,4 @@
 using System.Windows.Forms;
-using RaldeRel.GUI.Util;
 
 namespace RaldeRel.GUI
 {

@@ -151,7 +151,7 @@ namespace RaldeRel.GUI
             string track_id = "UA-XXXXXXXXX-X";
 
             // Whole days since first run, truncated: a first run 3.5 days ago gives "day3".
-            TimeSpan span = DateTime.Now.Ticks - Constants.RunFirstTime.Ticks;
+            TimeSpan span = new TimeSpan(DateTime.Now.Ticks - Constants.RunFirstTime.Ticks);
             var action = string.Format("{0}/login day{1}", verb, span.Days);
             string label = GetOSName();
             if (string.IsNullOrEmpty(label))
@@ -207,7 +207,7 @@ namespace RaldeRel.GUI
             string appid = "YOUR_APP_ID";
             string lang = Controller.GetLanguageID();//系统语言id
             string ver = Constants.GetCurrentVersionW();
-            TimeSpan span = DateTime.Now.Ticks - Constants.RunFirstTime.Ticks;
+            TimeSpan span = new TimeSpan(DateTime.Now.Ticks - Constants.RunFirstTime.Ticks);
             AnalyticsItem analytics = AnalyticsItem.InitObj(appid, Constants.ClientUUID, ver, lang, span.Days);
             analytics.AddPropertyValue("n", verb);
             analytics.AddPropertyValue("i", UtilJson.GetJaveTimeSpan(Constants.RunFirstTime));
@@ -318,7 +318,7 @@ namespace RaldeRel.GUI
             // retried.
             string appid = "YOUR_APP_ID";
 
-            TimeSpan span = DateTime.Now.Ticks - Constants.RunFirstTime.Ticks;
+            TimeSpan span = new TimeSpan(DateTime.Now.Ticks - Constants.RunFirstTime.Ticks);
             AnalyticsItem analytics = AnalyticsItem.InitObj(appid, Constants.ClientUUID, version, language, span.Days);
             analytics.AddPropertyValue("n", verb);
             analytics.AddPropertyValue("i", UtilJson.GetJaveTimeSpan(Constants.RunFirstTime));
