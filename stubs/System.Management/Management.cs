@@ -3,7 +3,7 @@
 // Win32_OperatingSystem (Caption from /etc/os-release) and Win32_Volume, whose volumes are folders
 // named in the environment variable WMI_VOLUMES:
 //   folder|fileSystem|label|driveType|boot|capacityBytes;...
-// A folder such as "C:" is its own drive letter (relative to the working folder). FreeSpace is the
+// The folder stands for the drive letter: DriveLetter is the folder, Name the folder and "\". FreeSpace is the
 // capacity less the bytes under the folder, or the real free space of the folder's file system when
 // no capacity is given. A volume with no file system stands for a locked encrypted one and reports
 // no sizes, as Windows does.
