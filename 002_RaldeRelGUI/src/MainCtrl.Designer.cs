@@ -219,7 +219,7 @@ namespace RaldeRel.GUI
             // 
             // label3
             // 
-            this.label3.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.label3.BorderStyle = System.Windows.Forms.BorderStyle.None;
             this.label3.Location = new System.Drawing.Point(29, 91);
             this.label3.Name = "label3";
             this.label3.Size = new System.Drawing.Size(863, 313);

@@ -62,8 +62,6 @@ namespace RaldeRel.GUI
                 container.Controls.Add(dp);
                 panels.Add(dp);
             }
-            // The card panel lies over the border label; Mono stacks them the other way round.
-            container.BringToFront();
         }
 
         private void Dp_OnClickNotify(object sender, EventArgs e)
