@@ -5,6 +5,8 @@ here=$(cd "$(dirname "$0")" && pwd)
 # The data folder the program expects under Mono (DESIGN: the first two characters of ~/.config).
 data="/${HOME:1:1}/Users/$(id -un)/AppData/Roaming/DORTAVIKWinfrGUI"
 mkdir -p "$data/Data" "$data/Log" "$HOME/.mono/registry/CurrentUser/software/microsoft"
+# The update check writes into "data": the same folder on Windows, which ignores case.
+ln -sfn Data "$data/data"
 # Stand-in volumes, each a folder: C system NTFS, D data NTFS, E removable exFAT, F locked encrypted.
 volumes=${VOLUMES:-/standin}
 if [ ! -d "$volumes/C" ]; then
