@@ -47,6 +47,8 @@ namespace RaldeRel.Tests
                 if (main == null)
                 {
                     RaldeRel.GUI.Program.Start();
+                    // The data folder keeps the last language chosen; the tests read English texts.
+                    Controller.SetLanguageId("en");
                     main = new FormMain();
                     main.Show();
                     WaitFor(() => Field<Panel>(Home, "pnlDisk").Controls.Count > 0);
