@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using RaldeRel.GUI;
@@ -69,7 +70,7 @@ namespace RaldeRel.Tests
         /// </summary>
         static void CloseWarnings(object sender, EventArgs e)
         {
-            foreach (Form form in new List<Form>(Application.OpenForms.Cast()))
+            foreach (Form form in Application.OpenForms.OfType<Form>().ToList())
             {
                 if (form is FormWarn && form.Modal)
                 {
@@ -77,12 +78,6 @@ namespace RaldeRel.Tests
                     form.Close();
                 }
             }
-        }
-
-        static IEnumerable<Form> Cast(this FormCollection forms)
-        {
-            foreach (Form f in forms)
-                yield return f;
         }
 
         public static T Field<T>(object target, string name)
