@@ -91,6 +91,37 @@ namespace RaldeRel.Tests
         }
 
         /// <summary>
+        /// Runs open, which shows a dialog of type T modally, and drives the dialog with inside
+        /// from a timer once it has been shown; inside must close it. Its failure is rethrown.
+        /// </summary>
+        public static void Dialog<T>(Action open, Action<T> inside) where T : Form
+        {
+            Exception failure = null;
+            bool seen = false;
+            Timer timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                T form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+                if (form == null)
+                    return;
+                // One tick later, so that the form's Shown handler has run.
+                if (!seen)
+                {
+                    seen = true;
+                    return;
+                }
+                timer.Stop();
+                try { inside(form); }
+                catch (Exception ex) { failure = ex; form.Close(); }
+            };
+            timer.Start();
+            open();
+            timer.Dispose();
+            if (failure != null)
+                throw failure;
+        }
+
+        /// <summary>
         /// Pumps the UI until the condition holds, for 20 seconds at most.
         /// </summary>
         public static void WaitFor(Func<bool> condition)
