@@ -30,9 +30,11 @@ namespace RaldeRel.GUI
             this.Text = Controller.GetProductName() + " " + Constants.GetCurrentVersion();
             Controller.GetLanguage("FormMain_mnuLanguage", this.mnuLanguage);
             Controller.GetLanguage("FormMain_mnuCheckUpdate", this.mnuCheckUpdate);
+            // GetLanguageID reads lang.txt and reloads the language file, so once is enough.
+            string languageId = Controller.GetLanguageID();
             foreach (ToolStripMenuItem item in this.mnuLanguage.DropDownItems)
             {
-                item.Checked = (string)item.Tag == Controller.GetLanguageID();
+                item.Checked = (string)item.Tag == languageId;
             }
         }
 
