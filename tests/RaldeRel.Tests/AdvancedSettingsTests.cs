@@ -16,9 +16,8 @@ namespace RaldeRel.Tests
         /// </summary>
         internal static void PickSystemVolume(string mode)
         {
-            List<DiskPanel> cards = Field<Panel>(Home, "pnlDisk").Controls.OfType<DiskPanel>().ToList();
-            Controller.GetMainView().RestoreClick(cards.First(c => c.disk.PartitionName == V("E")).disk);
-            Controller.GetMainView().RestoreClick(cards.First(c => c.disk.PartitionName == V("C")).disk);
+            Controller.GetMainView().RestoreClick(Disk(V("E")));
+            Controller.GetMainView().RestoreClick(Disk(V("C")));
             Field<ComboBox>(Home, "cmbType").SelectedValue = mode;
         }
 

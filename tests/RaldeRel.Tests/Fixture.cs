@@ -66,6 +66,12 @@ namespace RaldeRel.Tests
         public static MainCtrl Home { get { return Field<MainCtrl>(Main, "mainCtrl"); } }
 
         /// <summary>
+        /// The home screen's partition cards, and the partition of one of them.
+        /// </summary>
+        public static List<DiskPanel> Cards { get { return Field<Panel>(Home, "pnlDisk").Controls.OfType<DiskPanel>().ToList(); } }
+        public static DiskInfo Disk(string name) { return Cards.First(c => c.disk.PartitionName == name).disk; }
+
+        /// <summary>
         /// A modal warning is closed as soon as it shows; its text is kept in Warnings.
         /// </summary>
         static void CloseWarnings(object sender, EventArgs e)

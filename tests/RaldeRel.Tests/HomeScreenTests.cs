@@ -12,8 +12,6 @@ namespace RaldeRel.Tests
     public class HomeScreenTests
     {
         static MainView View { get { return Controller.GetMainView(); } }
-        static List<DiskPanel> Cards { get { return Field<Panel>(Home, "pnlDisk").Controls.OfType<DiskPanel>().ToList(); } }
-        static DiskInfo Disk(string name) { return Cards.First(c => c.disk.PartitionName == name).disk; }
         static TextBox Folder { get { return Field<TextBox>(Home, "txtDirectory"); } }
         static List<ScanMode> Modes { get { return (List<ScanMode>)Field<ComboBox>(Home, "cmbType").DataSource; } }
 
