@@ -471,8 +471,8 @@ namespace RaldeRel.GUI
         }
         /// <summary>
         /// Reloads the volume list, then tries to reselect the current disk. If its letter is gone,
-        /// the selection is cleared. If RestoreClick rejects it, the folder and mode list are
-        /// emptied and both placeholders are shown.
+        /// the selection is dropped and scanning disabled. If RestoreClick rejects it, the folder
+        /// and mode list are emptied and both placeholders are shown.
         /// </summary>
         private void picRefresh_Click(object sender, EventArgs e)
         {
@@ -482,6 +482,8 @@ namespace RaldeRel.GUI
             {
                 if (!Directory.Exists(this.CurrentDisk.LetterName))
                 {
+                    this.CurrentDisk = null;
+                    this.EnableScan(false);
                     this.view.RestoreClick(null);
                     return;
                 }

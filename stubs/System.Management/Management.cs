@@ -139,6 +139,9 @@ namespace System.Management
             foreach (string entry in (Environment.GetEnvironmentVariable("WMI_VOLUMES") ?? "").Split(new[] { ';' }, StringSplitOptions.RemoveEmptyEntries))
             {
                 string[] f = (entry + "|||||").Split('|');
+                // A volume whose folder is gone is unplugged: Windows no longer lists it.
+                if (!Directory.Exists(f[0]))
+                    continue;
                 ManagementObject v = new ManagementObject();
                 v["Name"] = f[0] + "\\";
                 v["DriveLetter"] = f[0];

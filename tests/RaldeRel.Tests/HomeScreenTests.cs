@@ -54,6 +54,28 @@ namespace RaldeRel.Tests
         }
 
         [Fact]
+        public void RefreshAfterThePickedPartitionIsGoneDisablesTheScan()
+        {
+            Assert.NotNull(Main);
+            View.RestoreClick(Disk(V("E")));
+            AMPictureButton start = Field<AMPictureButton>(Home, "btnBegin");
+            Assert.True(start.EnabledClicked);
+            Directory.Move(V("E"), V("E") + ".gone");
+            try
+            {
+                Call(Home, "picRefresh_Click", null, null);
+                Assert.Equal(3, Cards.Count);
+                Assert.False(start.EnabledClicked);
+                Assert.Null(Field<DiskInfo>(Home, "CurrentDisk"));
+            }
+            finally
+            {
+                Directory.Move(V("E") + ".gone", V("E"));
+                Call(Home, "picRefresh_Click", null, null);
+            }
+        }
+
+        [Fact]
         public void DiskChangeKeepsTheTypeFilterOnlyForTheSameFileSystem()
         {
             Context ctx = Controller.GetContext();
