@@ -399,10 +399,10 @@ namespace RaldeRel.GUI
                 this.StartScan(this.view, null);
         }
         /// <summary>
-        /// Returns true when there is nothing to check yet (no disk or an empty path), so callers
-        /// can enable scanning before both are set. A missing folder shows a dialog. A folder on
-        /// the scanned partition, matched by a case-insensitive prefix of PartitionName, shows the
-        /// inline warning and red border. Both failures disable scanning.
+        /// Returns true when there is no disk to check against yet. With a disk, an empty path is
+        /// refused, so no scan starts without a save folder. A missing folder shows a dialog. A
+        /// folder on the scanned partition, matched by a case-insensitive prefix of PartitionName,
+        /// shows the inline warning and red border. Both failures disable scanning.
         /// </summary>
         private bool CheckDir()
         {
@@ -412,7 +412,7 @@ namespace RaldeRel.GUI
                 return true;
             string path = this.txtDirectory.Text;
             if (string.IsNullOrEmpty(path))
-                return true;
+                return false;
             if (!Directory.Exists(path))
             {
                 FormWarn f = new FormWarn("m_DirectoryNotExist", "The specified path does not exist. Please select another location and continue.", true);

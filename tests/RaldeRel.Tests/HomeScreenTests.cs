@@ -110,6 +110,10 @@ namespace RaldeRel.Tests
             Folder.Text = V("D") + "\\Out";
             Assert.True((bool)Call(Home, "CheckDir"));
 
+            // No save folder: refused, or the output would land in the working folder.
+            Folder.Text = "";
+            Assert.False((bool)Call(Home, "CheckDir"));
+
             Folder.Text = V("C") + "\\Users";
             Assert.False((bool)Call(Home, "CheckDir"));
             Assert.True(Field<Label>(Home, "lblWarnning").Visible);
