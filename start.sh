@@ -2,8 +2,8 @@
 # Starts the GUI under Mono with the stand-ins of stubs/ in place (see README.md).
 set -e
 here=$(cd "$(dirname "$0")" && pwd)
-# The data folder the program expects under Mono (DESIGN: the first two characters of ~/.config).
-data="/${HOME:1:1}/Users/$(id -un)/AppData/Roaming/DORTAVIKWinfrGUI"
+# The data folder in the roaming folder, which Mono puts at ~/.config.
+data="${XDG_CONFIG_HOME:-$HOME/.config}/DORTAVIKWinfrGUI"
 mkdir -p "$data/Data" "$data/Log" "$HOME/.mono/registry/CurrentUser/software/microsoft"
 # The update check writes into "data": the same folder on Windows, which ignores case.
 ln -sfn Data "$data/data"

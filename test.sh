@@ -3,8 +3,8 @@
 # Mono with the stand-ins in place. Windows Forms needs a display: run it under xvfb-run -a.
 set -e
 here=$(cd "$(dirname "$0")" && pwd)
-# The data folder the GUI's classes expect under Mono (see README.md).
-data="/${HOME:1:1}/Users/$(id -un)/AppData/Roaming/DORTAVIKWinfrGUI"
+# The GUI's data folder in the roaming folder, which Mono puts at ~/.config (see README.md).
+data="${XDG_CONFIG_HOME:-$HOME/.config}/DORTAVIKWinfrGUI"
 mkdir -p "$data/Data" "$data/Log"
 # The update check writes into "data": the same folder on Windows, which ignores case.
 ln -sfn Data "$data/data"

@@ -50,11 +50,9 @@ namespace RaldeRel.GUI
             {
                 if (string.IsNullOrEmpty(workDataDirectory))
                 {
-                    // Keeps only the drive of the roaming folder and rebuilds the rest. For
-                    // example, "D:\Profiles\x\AppData\Roaming" becomes
-                    // "D:\Users\<UserName>\AppData\Roaming\DORTAVIKWinfrGUI". The path is cached
-                    // after the first read.
-                    workDataDirectory = System.IO.Path.Combine(System.Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData).Substring(0, 2) + "\\Users\\" + System.Environment.UserName + "\\AppData\\Roaming", "DORTAVIKWinfrGUI");
+                    // The user's own roaming folder, wherever the profile lies, so its parent
+                    // exists. The path is cached after the first read.
+                    workDataDirectory = System.IO.Path.Combine(System.Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "DORTAVIKWinfrGUI");
 
                 }
                 // The root must exist before Data and Log, because the Win32 CreateDirectory makes
