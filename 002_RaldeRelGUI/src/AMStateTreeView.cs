@@ -105,7 +105,10 @@ namespace RaldeRel.GUI
             {
                 string path = e.Node.Tag as string;
                 PNode.Nodes.Clear();
+                // As in BeforeExpand, no cascade while the children load; AddChild throws nothing.
+                triggerAfterCheck = false;
                 AddChild(PNode,path);
+                triggerAfterCheck = true;
                 PNode.ChildType = 1;
             }
         }
@@ -381,8 +384,10 @@ namespace RaldeRel.GUI
             // deep starts at 0 and AddChild increments it before comparing with loadDeep. So
             // loadDeep 1 gives the root only a placeholder, and loadDeep 2 loads the root's
             // children and gives each a placeholder. loadDeep 0 or less never matches and loads
-            // the whole tree at once.
+            // the whole tree at once. As in BeforeExpand, no cascade while the children load.
+            triggerAfterCheck = false;
             AddChild(rootNode, startPath, deep, selectedDirs);
+            triggerAfterCheck = true;
         }
         private void SetNodeState(TreeNode node, string path, List<string> selectedDirs)
         {
@@ -398,7 +403,8 @@ namespace RaldeRel.GUI
             foreach (var item in selectedDirs)
             {
                 // A selected path below this folder makes it Mixed. Checked is not changed here.
-                if (item.StartsWith(path))
+                // The separator keeps a sibling with a longer name, C:\Data2 for C:\Data, out.
+                if (item.StartsWith(path.TrimEnd(Path.DirectorySeparatorChar) + Path.DirectorySeparatorChar))
                 {
                     node.StateImageIndex = (int)CheckedState.Mixed;
                     break;
@@ -438,8 +444,17 @@ namespace RaldeRel.GUI
                     string PName = item.Substring(item.LastIndexOf("\\") + 1);
                     AMTreeNode Temp = new AMTreeNode(PName);
                     Temp.Tag = item;
+                    // As in the lazy loader, a checked parent makes every child checked.
+                    Temp.Checked = PNode.Checked;
                     PNode.Nodes.Add(Temp);
-                    SetNodeState(Temp, item, selectedDirs);
+                    if (Temp.Checked)
+                    {
+                        Temp.StateImageIndex = (int)CheckedState.Checked;
+                    }
+                    else
+                    {
+                        SetNodeState(Temp, item, selectedDirs);
+                    }
                     AddChild(Temp, item, deep, selectedDirs);
                 }
             }

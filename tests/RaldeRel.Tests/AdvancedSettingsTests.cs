@@ -131,5 +131,34 @@ namespace RaldeRel.Tests
             Assert.Equal(new[] { e.Tag }, tree.GetSelectedPaths());
             Directory.Delete(root, true);
         }
+
+        [Fact]
+        public void FolderTreeShowsTheSelectedListAsItWasSaved()
+        {
+            string root = Path.Combine(Path.GetTempPath(), "tree-" + Guid.NewGuid().ToString("N"));
+            foreach (string dir in new[] { "Data/Logs", "Data/Mail", "Data2" })
+                Directory.CreateDirectory(Path.Combine(root, dir));
+            string data = Path.Combine(root, "Data");
+
+            // A selected sibling whose name starts with the folder's name leaves the folder as it is.
+            AMStateTreeView tree = new AMStateTreeView();
+            tree.LoadDirectory(root, 3, new List<string> { Path.Combine(root, "Data2") });
+            Assert.Equal((int)AMStateTreeView.CheckedState.UnChecked, Node(tree.Nodes[0], "Data").StateImageIndex);
+
+            // Loaded at once, the subfolders of a selected folder are selected too.
+            tree = new AMStateTreeView();
+            tree.LoadDirectory(root, 3, new List<string> { data });
+            Assert.All(Node(tree.Nodes[0], "Data").Nodes.Cast<TreeNode>(), n => Assert.True(n.Checked));
+
+            // Installer style, loaded on selection: one selected subfolder does not select the next.
+            string first = Directory.GetDirectories(data)[0];
+            tree = new AMStateTreeView { AMStateStyleProperty = AMStateTreeView.AMStateStyles.Installer };
+            tree.LoadDirectory(root, 1, new List<string> { first });
+            tree.Nodes[0].Expand();
+            tree.SelectedNode = tree.Nodes[0].Nodes.Cast<TreeNode>().First(n => (string)n.Tag == data);
+            Assert.Equal(new[] { true, false }, tree.SelectedNode.Nodes.Cast<TreeNode>().Select(n => n.Checked));
+            Assert.Equal(new[] { first }, tree.GetSelectedPaths());
+            Directory.Delete(root, true);
+        }
     }
 }
