@@ -167,6 +167,8 @@ internal static string GetLanguageID()
 
             //逻辑处理一下，用户选择语言ID时，不用再重启程序
             LanguageProvider.SetLanguageId(value);
+            // The cached type groups carry the old language's names.
+            documents = null;
 
             string filePath = Process.GetCurrentProcess().MainModule.FileName + ".config";
             // Without the config file, the change holds only for this run.
@@ -284,7 +286,7 @@ internal static string GetLanguageID()
         /// </summary>
         internal static List<DocInfo> ReadDocTypes(bool isForce=false)
         {
-            if (documents != null & isForce == true)
+            if (documents != null && !isForce)
             {
                 return documents;
             }

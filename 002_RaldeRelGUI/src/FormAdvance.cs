@@ -55,7 +55,7 @@ namespace RaldeRel.GUI
 
         private DocInfo CustomDocument()
         {
-            return Controller.ReadDocTypes(true).Find(d => d.IsCustom);
+            return Controller.ReadDocTypes().Find(d => d.IsCustom);
         }
 
         private void rdoType_CheckedChanged(object sender, EventArgs e)

@@ -49,7 +49,7 @@ namespace RaldeRel.GUI
             sb.Append(ctx.ScanMode == "NTFS_Fast" ? " /regular" : " /extensive");
             if (!ctx.RestoreAllType)
             {
-                List<DocInfo> docs = Controller.ReadDocTypes(true);
+                List<DocInfo> docs = Controller.ReadDocTypes();
                 foreach (string code in ctx.TypeCodes)
                 {
                     DocInfo doc = docs.Find(d => d.Code == code);

@@ -43,6 +43,11 @@ namespace RaldeRel.Tests
             new AdvanceView().LoadDocType(cards, "NTFS_Deep");
             Assert.Equal(defaults.Take(6).Select(d => d.Code), cards.Controls.OfType<DocPanel>().Select(p => p.document.Code));
             Assert.Equal(new System.Drawing.Point(12, 63), cards.Controls[3].Location);
+
+            // Controller keeps the groups it read until a forced read.
+            List<DocInfo> cached = Controller.ReadDocTypes();
+            Assert.Same(cached, Controller.ReadDocTypes());
+            Assert.NotSame(cached, Controller.ReadDocTypes(true));
             File.Delete(file);
         }
 

@@ -21,6 +21,8 @@ namespace RaldeRel.Tests
             Label title = Field<Label>(Home, "label1");
             AMPictureButton advance = Field<AMPictureButton>(Home, "btnAdvance");
             int width = advance.Width;
+            // The type groups, read in English, are read again in German.
+            Controller.ReadDocTypes();
             try
             {
                 Menu("mnuGerman").PerformClick();
@@ -28,6 +30,7 @@ namespace RaldeRel.Tests
                 Assert.Equal("Erweiterte Einstellungen", advance.DisplayText);
                 Assert.Equal(width + 20, advance.Width);
                 Assert.Equal("Nach Updates suchen", Menu("mnuCheckUpdate").Text);
+                Assert.Equal("Fotos", Controller.ReadDocTypes()[1].Name);
                 Assert.True(Menu("mnuGerman").Checked);
                 Assert.Equal("de", File.ReadAllText(Controller.WorkDataDirectory + "\\Data\\lang.txt").Trim());
             }
