@@ -23,7 +23,9 @@ namespace RaldeRel.GUI
             // This replaces the content type set by StringContent, so the header carries no
             // charset parameter.
             content.Headers.ContentType = new System.Net.Http.Headers.MediaTypeHeaderValue("application/json");
-            content.Headers.Add("Cookie", "XDEBUG_SESSION=PHPSTORM");
+            // Cookie is a request header, which .NET Framework's content headers refuse; this form
+            // refuses it without throwing. The request below carries it.
+            content.Headers.TryAddWithoutValidation("Cookie", "XDEBUG_SESSION=PHPSTORM");
 
             var request = new HttpRequestMessage
             {
