@@ -11,7 +11,7 @@ namespace RaldeRel.GUI
 
         bool isLoad = false;
         ViewBase view;
-        private Context ctx;
+        private Context ctx = Controller.GetContext();
         public event EventHandler ReturnMainWindow;
         private string saveFile = Controller.WorkDataDirectory + "\\Log\\capture2.jpg";
         private bool IsForceStop = false; //是否强制停止扫描
@@ -78,7 +78,6 @@ namespace RaldeRel.GUI
             #endregion 
 
             lblFileCount.Text = Controller.GetLanguage("FormScanComplete_lblFileCount", lblFileCount.Text, lblFileCount) ?? ""; ;
-            // ctx must already be set by FinishCtrl_Load or ShowResult before this handler runs.
             Dis_FileCount.Text = string.IsNullOrEmpty(ctx.ResultFileCount) ? "0" : ctx.ResultFileCount;
             Dis_FileCount.Font = Controller.GetFont(Dis_FileCount); ;
                         

@@ -59,7 +59,7 @@ namespace RaldeRel.GUI
 
         /// <summary>
         /// The sender tells whether the scan was stopped. The result screen is made on the first
-        /// result, so that ShowResult has given it its context before a language change reaches it.
+        /// result.
         /// </summary>
         private void ScanCtrl_ScanFinished(object sender, EventArgs e)
         {

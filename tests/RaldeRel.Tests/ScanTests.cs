@@ -48,6 +48,14 @@ namespace RaldeRel.Tests
         }
 
         [Fact]
+        public void ResultScreenTakesALanguageChangeBeforeAnyResult()
+        {
+            UtilView languages = new UtilView();
+            new FinishCtrl(languages);
+            languages.ChangeLanguage("en");
+        }
+
+        [Fact]
         public void StopEndsTheToolAndShowsAStoppedScan()
         {
             Assert.NotNull(Main);
