@@ -67,12 +67,18 @@ namespace RaldeRel.GUI
         }
         public void DrawBorder(Color color, Graphics g = null)
         {
+            bool ownGraphics = g == null;
             if (g == null)
             {
-                // Outside Paint, the panel draws through its own Graphics straight to the screen.
+                // Outside Paint, the panel draws through its own Graphics straight to the screen,
+                // and disposes it afterwards.
                 g = this.CreateGraphics();
             }
             ControlPaint.DrawBorder(g, this.ClientRectangle, color, borderWidth, ButtonBorderStyle.Solid, color, borderWidth, ButtonBorderStyle.Solid, color, borderWidth, ButtonBorderStyle.Solid, color, borderWidth, ButtonBorderStyle.Solid);
+            if (ownGraphics)
+            {
+                g.Dispose();
+            }
         }
         public void AMPanel_MouseLeave(object sender, System.EventArgs e)
         {

@@ -402,7 +402,7 @@ namespace RaldeRel.GUI
         private void AMPictureButton_SizeChanged(object sender, EventArgs e)
         {
 
-            label4.Location = new System.Drawing.Point(((pic.Width - label4.Width) / 2), (pic.Height - label4.Height) / 2);
+            label4.Location = new System.Drawing.Point(displayOffset + ((pic.Width - label4.Width) / 2), (pic.Height - label4.Height) / 2);
         }
 
         [System.ComponentModel.Category("Appearance")]

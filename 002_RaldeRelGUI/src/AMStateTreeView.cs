@@ -58,6 +58,7 @@ namespace RaldeRel.GUI
                         CheckBoxRenderer.DrawCheckBox(g, new Point(0, 1), System.Windows.Forms.VisualStyles.CheckBoxState.MixedNormal);
                         break;
                 }
+                g.Dispose();
                 StateImageList.Images.Add(b);
             }
             AfterSelect += new TreeViewEventHandler(AMStateTreeView_AfterSelect);

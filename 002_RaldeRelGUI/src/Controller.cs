@@ -167,7 +167,8 @@ internal static string GetLanguageID()
 
             //逻辑处理一下，用户选择语言ID时，不用再重启程序
             LanguageProvider.SetLanguageId(value);
-            // The cached type groups carry the old language's names.
+            // The cached font and type groups belong to the old language.
+            FontName = "";
             documents = null;
 
             string filePath = Process.GetCurrentProcess().MainModule.FileName + ".config";
@@ -204,7 +205,7 @@ internal static string GetLanguageID()
         internal static string GetLanguage(string key, string defaultValue = null, Control ctl = null)
         {
             // The font name is read once from the language data, with "Arial" when the key is
-            // absent, and then kept. Nothing here reloads it after a language change.
+            // absent, and then kept until SetLanguageId switches the language.
             if (string.IsNullOrEmpty(FontName))
             {
                 FontName = LanguageProvider.GetLanguage("t_fontName","Arial").Trim();

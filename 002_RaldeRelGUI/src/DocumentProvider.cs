@@ -16,10 +16,9 @@ namespace RaldeRel.GUI
         private static String configFile = "";
         static DocumentProvider()
         {
-            // The Replace collapses the doubled backslash that appears when BaseDirectory already
-            // ends with one, e.g. "C:\App\" + "\Data" gives "C:\App\\Data", which becomes
-            // "C:\App\Data".
-            string outDir = (AppDomain.CurrentDomain.BaseDirectory + "\\Data").Replace("\\\\", "\\");
+            // Combine adds a separator only where BaseDirectory lacks one, and leaves the leading
+            // "\\" of a network share as it is.
+            string outDir = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Data");
             if(!Directory.Exists(outDir))
             {
                 Directory.CreateDirectory(outDir);

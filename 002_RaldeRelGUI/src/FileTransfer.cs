@@ -133,10 +133,13 @@ namespace RaldeRel.GUI
                 // Gives the Caption of the first instance. It returns an empty string when WMI
                 // yields nothing or throws, and callers test for that.
                 ObjectQuery objectQuery = new ObjectQuery("Select Name,csname,Caption,Version from Win32_OperatingSystem");
-                ManagementObjectSearcher ramSearch = new ManagementObjectSearcher(objectQuery);
-                foreach (ManagementObject ramMo in ramSearch.Get())
+                using (ManagementObjectSearcher ramSearch = new ManagementObjectSearcher(objectQuery))
+                using (ManagementObjectCollection results = ramSearch.Get())
                 {
-                    return ramMo["Caption"] as string;
+                    foreach (ManagementObject ramMo in results)
+                    {
+                        return ramMo["Caption"] as string;
+                    }
                 }
                 return "";
             }

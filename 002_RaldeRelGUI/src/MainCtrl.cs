@@ -466,6 +466,7 @@ namespace RaldeRel.GUI
             this.picAdvance.BackColor = Color.Transparent;
             this.btnAdvance.Image = this.btnAdvance.DisableBackgroudImage;
             form.ShowDialog();
+            form.Dispose();
             GC.Collect();
             this.btnAdvance.Image = this.btnAdvance.DisableBackgroudImage;
         }

@@ -88,8 +88,9 @@ namespace RaldeRel.GUI
                             SetLanguge(ctrl, fullName);
                             break;
                         }
-                    // Only controls whose runtime type is exactly UserControl reach this case; an
-                    // AMPictureButton gets only its font set.
+                    // An AMPictureButton gets only its font set; any other control reaches this
+                    // case only when its runtime type is exactly UserControl.
+                    case "AMPictureButton":
                     case "UserControl":
                         {
                             var p = ctrl as AMPictureButton;
@@ -183,12 +184,17 @@ namespace RaldeRel.GUI
         /// <param name="c"></param>
         public  void DrawBorder(Graphics g, Color color, Control c)
         {
-            // When g is null, a new Graphics is created from the control and is not disposed here.
+            // When g is null, a new Graphics is created from the control and disposed here.
+            bool ownGraphics = g == null;
             if (g == null)
             {
                 g = c.CreateGraphics();
             }
             ControlPaint.DrawBorder(g, c.ClientRectangle, color, 1, ButtonBorderStyle.Solid, color, 1, ButtonBorderStyle.Solid, color, 1, ButtonBorderStyle.Solid, color, 1, ButtonBorderStyle.Solid);
+            if (ownGraphics)
+            {
+                g.Dispose();
+            }
         }
         private string cacheCaptureFile = string.Empty;
 
@@ -206,9 +212,10 @@ namespace RaldeRel.GUI
                 // The file is copied into memory so it can be closed at once; Image.FromStream
                 // needs its stream to stay open for the life of the image.
                 MemoryStream memory = new MemoryStream();
-                FileStream stream = new FileStream(saveFile, FileMode.Open, FileAccess.Read);
-                stream.CopyTo(memory);
-                stream.Close();
+                using (FileStream stream = new FileStream(saveFile, FileMode.Open, FileAccess.Read))
+                {
+                    stream.CopyTo(memory);
+                }
                 picWx.Image = Image.FromStream(memory);
             }
             else
@@ -246,15 +253,15 @@ namespace RaldeRel.GUI
             {
                 isLoadwb = false;
             }
-            // The DocumentCompleted handler is attached only on the first load, or again after a
-            // reset. A reset therefore attaches a second handler, and the capture then runs twice
-            // per load.
+            // The DocumentCompleted handler is attached on the first load, or again after a reset;
+            // it is taken off first, so one handler runs per load.
             if (isLoadwb == false)
             {
                 wb.ScriptErrorsSuppressed = true;
                 wb.IsWebBrowserContextMenuEnabled = false;
                 wb.AllowWebBrowserDrop = false;
                 wb.WebBrowserShortcutsEnabled = false;
+                wb.DocumentCompleted -= Wb_DocumentCompleted;
                 wb.DocumentCompleted += Wb_DocumentCompleted;
                 isLoadwb = true;
                 wb.Navigate(url);
@@ -331,6 +338,7 @@ namespace RaldeRel.GUI
                         wb.BringToFront();
                     }
                     catch { }
+                    bitmap.Dispose();
                 }
                 else
                 {
