@@ -119,7 +119,7 @@ namespace RaldeRel.GUI
             {
                 // Appends rather than overwrites. Write errors are ignored, so the default is then
                 // kept only in memory.
-                StreamWriter writer = new StreamWriter((AppDomain.CurrentDomain.BaseDirectory + "\\Data\\" + LanguageId + ".txt").Replace("\\\\", "\\"), true);
+                StreamWriter writer = new StreamWriter(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Data", LanguageId + ".txt"), true);
                 writer.WriteLine(key + ": " + defaultValue);
                 writer.Close();
             }
@@ -129,7 +129,7 @@ namespace RaldeRel.GUI
         {
             // A missing file leaves the cache empty, so each later lookup reloads from disk again.
             langs.Clear();
-            string path = (AppDomain.CurrentDomain.BaseDirectory + "\\Data\\" + LanguageId + ".txt").Replace("\\\\", "\\");
+            string path = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Data", LanguageId + ".txt");
             if (!File.Exists(path))
             {
                 return;
