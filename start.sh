@@ -27,4 +27,4 @@ export MONO_IOMAP=all MONO_PATH="$here/stubs/bin" LD_LIBRARY_PATH="$here/stubs/b
 python3 -m http.server 8765 --bind 127.0.0.1 --directory "$here/stubs/update" >/dev/null 2>&1 &
 server=$!
 trap 'kill $server 2>/dev/null' EXIT
-mono "$here/002_RaldeRelGUI/bin/Debug/net48/RaldeRelGUI.exe"
+mono "$here/RaldeRel.GUI/bin/Debug/net48/RaldeRelGUI.exe"
