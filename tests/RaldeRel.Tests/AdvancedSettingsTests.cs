@@ -53,7 +53,7 @@ namespace RaldeRel.Tests
         }
 
         [Fact]
-        public void G4_AdvancedSettingsNarrowTheScanAndComeBackOnReopen()
+        public void AdvancedSettingsNarrowTheScanAndComeBackOnReopen()
         {
             Assert.NotNull(Main);
             PickSystemVolume("NTFS_Deep");

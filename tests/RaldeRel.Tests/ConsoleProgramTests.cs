@@ -7,7 +7,7 @@ namespace RaldeRel.Tests
     public class ConsoleProgramTests
     {
         [Fact]
-        public void C1_MarksTheLicenceTermsAccepted()
+        public void MarksTheLicenceTermsAccepted()
         {
             Registry.CurrentUser.CreateSubKey(@"SOFTWARE\Microsoft").Close();
             Registry.CurrentUser.DeleteSubKeyTree(@"SOFTWARE\Microsoft\WinFR", false);

@@ -115,7 +115,7 @@ namespace RaldeRel.Tests
         }
 
         [Fact]
-        public void G9_FetchControlExportsAFormsLabelTexts()
+        public void FetchControlExportsAFormsLabelTexts()
         {
             FormWarn form = new FormWarn();
             new ViewBase().FetchControl(form);

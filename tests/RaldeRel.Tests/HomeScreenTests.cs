@@ -16,7 +16,7 @@ namespace RaldeRel.Tests
         static List<ScanMode> Modes { get { return (List<ScanMode>)Field<ComboBox>(Home, "cmbType").DataSource; } }
 
         [Fact]
-        public void G1_HomeScreenShowsACardPerPartition()
+        public void HomeScreenShowsACardPerPartition()
         {
             var cards = Cards;
             Assert.Equal(new[] { V("C") + " System", V("D") + " Data", V("E") + " USB", V("F") + " Locked" }, cards.Select(c => Field<Label>(c, "lblLeter").Text));
@@ -36,7 +36,7 @@ namespace RaldeRel.Tests
         }
 
         [Fact]
-        public void G2_PickingAPartitionFillsModesAndSuggestsAnotherPartition()
+        public void PickingAPartitionFillsModesAndSuggestsAnotherPartition()
         {
             Folder.Text = "";
             Assert.True(View.RestoreClick(Disk(V("C"))));
@@ -104,7 +104,7 @@ namespace RaldeRel.Tests
         }
 
         [Fact]
-        public void G3_SaveFolderIsCheckedForExistenceAndPartition()
+        public void SaveFolderIsCheckedForExistenceAndPartition()
         {
             View.RestoreClick(Disk(V("C")));
             Folder.Text = V("D") + "\\Out";

@@ -16,7 +16,7 @@ namespace RaldeRel.Tests
         static ToolStripMenuItem Menu(string name) { return Field<ToolStripMenuItem>(Main, name); }
 
         [Fact]
-        public void G6_LanguageMenuRelabelsTheOpenScreensAndKeepsTheChoice()
+        public void LanguageMenuRelabelsTheOpenScreensAndKeepsTheChoice()
         {
             Label title = Field<Label>(Home, "label1");
             AMPictureButton advance = Field<AMPictureButton>(Home, "btnAdvance");
@@ -44,7 +44,7 @@ namespace RaldeRel.Tests
         }
 
         [Fact]
-        public void G7_UpdateCheckTellsOfANewerVersionOfTheLatestAndOfNoNetwork()
+        public void UpdateCheckTellsOfANewerVersionOfTheLatestAndOfNoNetwork()
         {
             Assert.NotNull(Main);
             string body = "[WFR]\nMajorVer=1\nMinorVer=3\nThridVer=0\n[INFO]\nde=Schneller\nen=Faster deep scans;Quicker folder tree\n";
@@ -88,7 +88,7 @@ namespace RaldeRel.Tests
         /// logged, which shows whether it went.
         /// </summary>
         [Fact]
-        public void G8_TheUsageRecordGoesOnlyWhenTodayIsNotKept()
+        public void TheUsageRecordGoesOnlyWhenTodayIsNotKept()
         {
             string log = Controller.WorkDataDirectory + "\\Log\\error_" + DateTime.Now.ToString("yyyyMMdd") + ".log";
             // Read with the file shared for writing, so that a record written meanwhile is not lost.

@@ -23,7 +23,7 @@ namespace RaldeRel.Tests
         }
 
         [Fact]
-        public void G5_StartRecoveryShowsCountAndLocationThenReturnsHome()
+        public void StartRecoveryShowsCountAndLocationThenReturnsHome()
         {
             Assert.NotNull(Main);
             AdvancedSettingsTests.PickSystemVolume("NTFS_Fast");
