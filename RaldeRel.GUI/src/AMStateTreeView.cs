@@ -342,9 +342,8 @@ namespace RaldeRel.GUI
                     {
                         cchildPath = Directory.GetDirectories(item);
                     }
-                    catch (Exception ex)
+                    catch (Exception)
                     {
-                        string exmsg = ex.Message;
                     }
                     if (cchildPath.Length == 0)
                     {

@@ -88,7 +88,6 @@ namespace RaldeRel.GUI
 
         internal bool HasSelectTypes()
         {
-            List<String> list = new List<String>();
             foreach (var item in pnlDoc.Controls)
             {
                 var panel = item as DocPanel;

@@ -21,7 +21,7 @@ namespace RaldeRel.GUI
 
         public static string GetCurrentVersion()
         {
-            return string.Format($"{MajorVer}.{MinorVer}.{ThridVer}");
+            return $"{MajorVer}.{MinorVer}.{ThridVer}";
         }
 
         public static string GetCurrentVersionW()

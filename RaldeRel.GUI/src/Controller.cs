@@ -103,11 +103,10 @@ namespace RaldeRel.GUI
                 DirectorySecurity security = info.GetAccessControl();
 
                 // The rule is inherited by subfolders and files under the path.
-                InheritanceFlags inheritFalgs = InheritanceFlags.None;
-                inheritFalgs = InheritanceFlags.ContainerInherit | InheritanceFlags.ObjectInherit;
+                InheritanceFlags inheritFlags = InheritanceFlags.ContainerInherit | InheritanceFlags.ObjectInherit;
                 FileSystemAccessRule ar = new FileSystemAccessRule(WindowsIdentity.GetCurrent().User,
                     accRights,
-                    inheritFalgs,
+                    inheritFlags,
                     PropagationFlags.None,
                     AccessControlType.Allow);
 
@@ -453,8 +452,7 @@ internal static string GetLanguageID()
             Marshal.Copy(dirByte, 0, dirBytePtr, dirByte.Length);
             secAttDir.lpSecurityDescriptor = dirBytePtr;
 
-            bool isCreateErr = WinAPI.CreateDirectory(path, secAttDir);
-            return isCreateErr;   
+            return WinAPI.CreateDirectory(path, secAttDir);
         }
         #endregion
 

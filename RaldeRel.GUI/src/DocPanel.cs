@@ -67,7 +67,7 @@ namespace RaldeRel.GUI
                         }
                         sb.Append(strs[i] + "; ");
                     }
-                    sb = sb.Remove(sb.Length - 2, 2);
+                    sb.Remove(sb.Length - 2, 2);
                     this.toolTip1.SetToolTip(this.lblDesc, sb.ToString());
                 }
                 else

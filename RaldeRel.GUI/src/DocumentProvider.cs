@@ -30,7 +30,7 @@ namespace RaldeRel.GUI
             List<DocInfo> list = new List<DocInfo>();
 
             // The result is never read; the call only looks up "t_etc" through Controller.
-            var fns = Controller.GetLanguage("t_etc",  "etc");
+            Controller.GetLanguage("t_etc",  "etc");
             // Each tuple is (code, display name, "; "-separated extension list, resource image
             // key). The code is what gets saved and matched later, so renaming a code drops any
             // saved selection that uses it.
@@ -114,8 +114,7 @@ namespace RaldeRel.GUI
                 // leaves Image null.
                 foreach(DocInfo doc in list)
                 { 
-                    object img = GUI.Properties.Resources.ResourceManager.GetObject(doc.ImageKey);
-                    doc.Image = (Bitmap)img;
+                    doc.Image = (Bitmap)GUI.Properties.Resources.ResourceManager.GetObject(doc.ImageKey);
                     doc.Name = Controller.GetLanguage("t_" + doc.Code);
                     doc.Description = GetDescription(doc.DocTypes);
                 }

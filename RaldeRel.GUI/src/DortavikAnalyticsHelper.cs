@@ -66,8 +66,7 @@ namespace RaldeRel.GUI
                 // from the catch below.
                 response = (System.Net.HttpWebResponse)request.GetResponse();
 
-                System.IO.StreamReader loResponseStream = new System.IO.StreamReader(response.GetResponseStream());
-                string result = loResponseStream.ReadToEnd();
+                new System.IO.StreamReader(response.GetResponseStream()).ReadToEnd();
                 return new HttpResponseMessage(response.StatusCode);
             }
             catch (Exception)

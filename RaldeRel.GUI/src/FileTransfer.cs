@@ -10,18 +10,17 @@ namespace RaldeRel.GUI
     class FileTransfer
     {
         /// <summary>
-        /// Returns true only after the whole body is written; any failure is rethrown to the
+        /// Returns true only after the whole body is written; any failure goes on to the
         /// caller, who may be left with a partial file.
         /// </summary>
         public static bool DownloadFile(string url, string fileName)
         {
             // The target is deleted first because the stream below opens in Append mode and would
             // otherwise add to an older copy.
-            var uriLocalFile = fileName;
             //DEL Before DL
-            if (File.Exists(uriLocalFile))
+            if (File.Exists(fileName))
             {
-                File.Delete(uriLocalFile);
+                File.Delete(fileName);
             }
 
             HttpWebResponse response = null;
@@ -33,7 +32,7 @@ namespace RaldeRel.GUI
                 var buffer = new byte[1024];
                 int readSize = stream.Read(buffer, 0, buffer.Length);
                 // This creates the file even when the body is empty, leaving a zero-length file.
-                using (var fsWrite = new FileStream(uriLocalFile, FileMode.Append, FileAccess.Write, FileShare.ReadWrite))
+                using (var fsWrite = new FileStream(fileName, FileMode.Append, FileAccess.Write, FileShare.ReadWrite))
                 {
                     while (readSize > 0)
                     {
@@ -44,10 +43,6 @@ namespace RaldeRel.GUI
 
                 stream.Close();
                 return true;
-            }
-            catch (Exception ex)
-            {
-                throw ex;
             }
             finally
             {
@@ -85,7 +80,7 @@ namespace RaldeRel.GUI
                 string str = data[i];
                 // The three lines after [WFR] are read by position as major, minor and third. Each
                 // must contain '='; a value that is not a number becomes 0.
-                if (str.ToString() == "[WFR]")//从[WFR]开始解析
+                if (str == "[WFR]")//从[WFR]开始解析
                 {
                     int major = 0;
                     int.TryParse(data[i + 1].Split('=')[1], out major);
@@ -101,7 +96,7 @@ namespace RaldeRel.GUI
 
                     i += 3;//跳过已经读取的
                 }
-                else if (str.ToString() == "[INFO]")//从[INFO]开始解析
+                else if (str == "[INFO]")//从[INFO]开始解析
                 {
                     // Only a line starting with the language code and '=' matches, ignoring case.
                     // For example, "EN=Fixed crash;Faster scan" with language "en" gives two log

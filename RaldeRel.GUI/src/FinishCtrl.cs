@@ -77,9 +77,9 @@ namespace RaldeRel.GUI
             btnView.Location = new System.Drawing.Point(x_pos - btnView.Width, btnView.Location.Y);
             #endregion 
 
-            lblFileCount.Text = Controller.GetLanguage("FormScanComplete_lblFileCount", lblFileCount.Text, lblFileCount) ?? ""; ;
+            lblFileCount.Text = Controller.GetLanguage("FormScanComplete_lblFileCount", lblFileCount.Text, lblFileCount) ?? "";
             Dis_FileCount.Text = string.IsNullOrEmpty(ctx.ResultFileCount) ? "0" : ctx.ResultFileCount;
-            Dis_FileCount.Font = Controller.GetFont(Dis_FileCount); ;
+            Dis_FileCount.Font = Controller.GetFont(Dis_FileCount);
                         
             lblLocation.Text = Controller.GetLanguage("FormScanComplete_lblLocation", lblLocation.Text, lblLocation) ?? "";
             Dis_Location.Text = ctx.GetRestorePath() ?? "";
@@ -246,7 +246,7 @@ namespace RaldeRel.GUI
         {
             String path = ctx.GetRestorePath();
             // The restore path is both the explorer argument and the working directory.
-            WinAPI.ShellExecute(0, null, "explorer.exe", "/e, " + ctx.GetRestorePath(), path, 1);
+            WinAPI.ShellExecute(0, null, "explorer.exe", "/e, " + path, path, 1);
         }
 
         private void Dis_Location_MouseEnter(object sender, EventArgs e)
@@ -254,15 +254,13 @@ namespace RaldeRel.GUI
             this.Cursor = Cursors.Hand;
             // Underline on hover so the path reads as a link. MouseLeave restores the regular
             // style.
-            System.Drawing.Font font4 = new System.Drawing.Font(Dis_Location.Font.Name, Dis_Location.Font.Size,System.Drawing.FontStyle.Underline);
-            Dis_Location.Font = font4;
+            Dis_Location.Font = new System.Drawing.Font(Dis_Location.Font.Name, Dis_Location.Font.Size,System.Drawing.FontStyle.Underline);
         }
 
         private void Dis_Location_MouseLeave(object sender, EventArgs e)
         {
             this.Cursor = Cursors.Default;
-            System.Drawing.Font font3 = new System.Drawing.Font(Dis_Location.Font.Name, Dis_Location.Font.Size);
-            Dis_Location.Font = font3;
+            Dis_Location.Font = new System.Drawing.Font(Dis_Location.Font.Name, Dis_Location.Font.Size);
         }
 
         private void Dis_Location_MouseUp(object sender, MouseEventArgs e)
