@@ -311,51 +311,51 @@ namespace RaldeRel.GUI
                     // The name is the text after the last backslash: C:\Data\Logs gives Logs. With
                     // no backslash the whole path is used.
                     string PName = item.Substring(item.LastIndexOf("\\") + 1);
-                    AMTreeNode Temp = new AMTreeNode(PName);
-                    Temp.Tag = item;
+                    AMTreeNode childNode = new AMTreeNode(PName);
+                    childNode.Tag = item;
                     // A checked parent makes every new child checked; otherwise each child's state
                     // comes from the stored selected paths.
-                    Temp.Checked = PNode.Checked;
-                    PNode.Nodes.Add(Temp);
-                    if (Temp.Checked)
+                    childNode.Checked = PNode.Checked;
+                    PNode.Nodes.Add(childNode);
+                    if (childNode.Checked)
                     {
-                        Temp.StateImageIndex = (int)CheckedState.Checked;
+                        childNode.StateImageIndex = (int)CheckedState.Checked;
                     }
                     else
                     {
-                        SetNodeState(Temp, item, selectedDirectory);
+                        SetNodeState(childNode, item, selectedDirectory);
                     }
                     // Both sides are lower-cased, matching how desktop is stored.
                     if (item.ToLower().EndsWith("$recycle.bin"))
                     {
-                        Temp.ImageIndex = 2;
-                        Temp.SelectedImageIndex = 2;
+                        childNode.ImageIndex = 2;
+                        childNode.SelectedImageIndex = 2;
                     }
                     else if (item.ToLower() == desktop)
                     {
-                        Temp.ImageIndex = 1;
-                        Temp.SelectedImageIndex = 1;
+                        childNode.ImageIndex = 1;
+                        childNode.SelectedImageIndex = 1;
                     }
-                    string[] cchildPath = new string[0];
+                    string[] grandChildPaths = new string[0];
                     // A subfolder that cannot be listed is treated as empty and gets no expander.
                     try
                     {
-                        cchildPath = Directory.GetDirectories(item);
+                        grandChildPaths = Directory.GetDirectories(item);
                     }
                     catch (Exception)
                     {
                     }
-                    if (cchildPath.Length == 0)
+                    if (grandChildPaths.Length == 0)
                     {
-                        Temp.ChildType = 1;
+                        childNode.ChildType = 1;
                     }
                     else
                     {
                         // HasChild with the "<...>" placeholder shows an expander. BeforeExpand or
                         // AfterSelect later swaps it for the real subfolders.
-                        Temp.HasChild = true;
-                        AMTreeNode Temp2 = new AMTreeNode("<...>");
-                        Temp.Nodes.Add(Temp2);
+                        childNode.HasChild = true;
+                        AMTreeNode placeholder = new AMTreeNode("<...>");
+                        childNode.Nodes.Add(placeholder);
                     }
                 }
             }
@@ -428,8 +428,8 @@ namespace RaldeRel.GUI
                     {
                         PNode.HasChild = true;
                         // 大于扫描范围，增加一个空的节点，用于表示有字节点，单击后，会立即清除该节点，并增加子节点
-                        AMTreeNode Temp = new AMTreeNode("<...>");
-                        PNode.Nodes.Add(Temp);
+                        AMTreeNode placeholder = new AMTreeNode("<...>");
+                        PNode.Nodes.Add(placeholder);
                     }
                     
                     return;
@@ -442,20 +442,20 @@ namespace RaldeRel.GUI
                 foreach (string item in ChildPaths)
                 {
                     string PName = item.Substring(item.LastIndexOf("\\") + 1);
-                    AMTreeNode Temp = new AMTreeNode(PName);
-                    Temp.Tag = item;
+                    AMTreeNode childNode = new AMTreeNode(PName);
+                    childNode.Tag = item;
                     // As in the lazy loader, a checked parent makes every child checked.
-                    Temp.Checked = PNode.Checked;
-                    PNode.Nodes.Add(Temp);
-                    if (Temp.Checked)
+                    childNode.Checked = PNode.Checked;
+                    PNode.Nodes.Add(childNode);
+                    if (childNode.Checked)
                     {
-                        Temp.StateImageIndex = (int)CheckedState.Checked;
+                        childNode.StateImageIndex = (int)CheckedState.Checked;
                     }
                     else
                     {
-                        SetNodeState(Temp, item, selectedDirs);
+                        SetNodeState(childNode, item, selectedDirs);
                     }
-                    AddChild(Temp, item, deep, selectedDirs);
+                    AddChild(childNode, item, deep, selectedDirs);
                 }
             }
             catch

@@ -47,7 +47,7 @@ namespace RaldeRel.GUI
         /// </summary>
         /// <param name="data"></param>
         /// <returns></returns>
-        public async Task<HttpResponseMessage> TrackEvent1(string data)
+        public async Task<HttpResponseMessage> TrackEventByWebRequest(string data)
         {
             System.Net.HttpWebRequest request = (System.Net.HttpWebRequest)System.Net.WebRequest.Create(endpoint);
             request.Headers.Add("Cookie", "XDEBUG_SESSION=PHPSTORM");

@@ -128,12 +128,12 @@ namespace RaldeRel.GUI
                 // Gives the Caption of the first instance. It returns an empty string when WMI
                 // yields nothing or throws, and callers test for that.
                 ObjectQuery objectQuery = new ObjectQuery("Select Name,csname,Caption,Version from Win32_OperatingSystem");
-                using (ManagementObjectSearcher ramSearch = new ManagementObjectSearcher(objectQuery))
-                using (ManagementObjectCollection results = ramSearch.Get())
+                using (ManagementObjectSearcher searcher = new ManagementObjectSearcher(objectQuery))
+                using (ManagementObjectCollection results = searcher.Get())
                 {
-                    foreach (ManagementObject ramMo in results)
+                    foreach (ManagementObject os in results)
                     {
-                        return ramMo["Caption"] as string;
+                        return os["Caption"] as string;
                     }
                 }
                 return "";
@@ -266,7 +266,7 @@ namespace RaldeRel.GUI
                 }
                 else
                 {
-                    response = h.TrackEvent1(content).Result;
+                    response = h.TrackEventByWebRequest(content).Result;
                 }
                 if (!response.IsSuccessStatusCode)
                 {

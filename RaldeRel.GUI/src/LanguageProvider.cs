@@ -23,7 +23,7 @@ namespace RaldeRel.GUI
         {
             //优先界面配置 没有则读标识文件
             string appLanguage = System.Configuration.ConfigurationManager.AppSettings.Get("Language");
-            string str = appLanguage;
+            string configLanguage = appLanguage;
             string fileLang = RaldeRel.GUI.Controller.WorkDataDirectory + "\\Data\\lang.txt";
             // A failure reading or writing lang.txt is swallowed, so the config value, or failing
             // that the previous LanguageId, is used.
@@ -37,7 +37,7 @@ namespace RaldeRel.GUI
                         appLanguage = lines[0].Trim();
                     }
                     //以前存的cn修改为zh-cn 现在为了兼容以前的存法
-                    if (string.IsNullOrEmpty(appLanguage) || appLanguage == "cn" || str == "cn")
+                    if (string.IsNullOrEmpty(appLanguage) || appLanguage == "cn" || configLanguage == "cn")
                     {
                         appLanguage = System.Configuration.ConfigurationManager.AppSettings.Get("Language");
                         

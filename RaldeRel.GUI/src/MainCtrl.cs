@@ -54,7 +54,7 @@ namespace RaldeRel.GUI
         MainView view;
         DiskInfo CurrentDisk;
         Context ctx;
-        private Color cc = Color.FromArgb(237, 244, 252);
+        private Color dropdownColor = Color.FromArgb(237, 244, 252);
         #region loadEvent
         /// <summary>
         /// All setup is skipped inside the Windows Forms designer.
@@ -644,16 +644,16 @@ namespace RaldeRel.GUI
             this.cmbType.Focus();
         }
         /// <summary>
-        /// cl set to 0 means the next ChangeDropdownColor highlights; 1 means it restores white.
-        /// Mouse down sets 0 and mouse up sets 1.
+        /// dropdownColorState set to 0 means the next ChangeDropdownColor highlights; 1 means it
+        /// restores white. Mouse down sets 0 and mouse up sets 1.
         /// </summary>
-        int cl = 0;
+        int dropdownColorState = 0;
         private void ChangeDropdownColor()
         {
-            if (this.cl == 0)
+            if (this.dropdownColorState == 0)
             {
-                this.cl = 1;
-                this.cc = Color.FromArgb(0xed, 0xf4, 0xfc);
+                this.dropdownColorState = 1;
+                this.dropdownColor = Color.FromArgb(0xed, 0xf4, 0xfc);
                 this.picDropdown.Image = this.picDropdown.MouseEnterImage;
                 this.cmbType.BackColor = Color.FromArgb(0xed, 0xf4, 0xfc);
                 this.amPanel3.BackColor = this.cmbType.BackColor;
@@ -663,8 +663,8 @@ namespace RaldeRel.GUI
             }
             else
             {
-                this.cl = 0;
-                this.cc = Color.White;
+                this.dropdownColorState = 0;
+                this.dropdownColor = Color.White;
                 this.picDropdown.Image = this.picDropdown.MouseEnterImage;
                 this.cmbType.BackColor = Color.White;
                 this.amPanel3.BackColor = this.cmbType.BackColor;
@@ -679,12 +679,12 @@ namespace RaldeRel.GUI
 
         private void cmbType_MouseDown(object sender, MouseEventArgs e)
         {
-            this.cl = 0;
+            this.dropdownColorState = 0;
         }
 
         private void cmbType_MouseUp(object sender, MouseEventArgs e)
         {
-            this.cl = 1;
+            this.dropdownColorState = 1;
         }
         /// <summary>
         /// BorderStyle is cleared so that only the border drawn by the view shows.
