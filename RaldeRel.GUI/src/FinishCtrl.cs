@@ -216,8 +216,7 @@ namespace RaldeRel.GUI
             // WebBrowser must be used on the thread that created it.
             if (this.InvokeRequired)//不同线程调用控件的属性时
             { 
-                ShowWindowHandeler showPro = new ShowWindowHandeler(ShowWebPage);
-                this.Invoke(showPro);//用委托实例化一个线程，这个线程等同于在主线程中执行
+                this.Invoke(new ShowWindowHandeler(ShowWebPage));//用委托实例化一个线程，这个线程等同于在主线程中执行
                 return;
             }
             string sUrl = "https://www.example-vendor.example/recovery/app/share-2.html";

@@ -26,7 +26,7 @@ namespace WinfrGuiCfg
                 // The key is missing, so create it under SOFTWARE\Microsoft and reopen it writable
                 // before setting the flag.
                 aKey = Registry.CurrentUser.OpenSubKey(@"SOFTWARE\Microsoft", true);
-                RegistryKey aBinKey = aKey.CreateSubKey("WinFR", true);
+                aKey.CreateSubKey("WinFR", true);
                 aKey.Close();
                 aKey = Registry.CurrentUser.OpenSubKey(@"SOFTWARE\Microsoft\WinFR", true);
                 if (aKey != null)
