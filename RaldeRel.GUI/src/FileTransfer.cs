@@ -54,16 +54,16 @@ namespace RaldeRel.GUI
         }
 
         /// <summary>
-        /// Falls back to version 1.2.2 with no logs when the file is missing or holds no [WFR]
-        /// section.
+        /// Falls back to the current version with no logs when the file is missing or holds no
+        /// [WFR] section.
         /// </summary>
         public static VersionInfo AnalysisVersion(string fileName, string language)
         {
             VersionInfo info = new VersionInfo()
             {
-                MajorVer = 1,
-                MinorVer = 2,
-                ThridVer = 2
+                MajorVer = Constants.MajorVer,
+                MinorVer = Constants.MinorVer,
+                ThridVer = Constants.ThridVer
             };
 
             if (!System.IO.File.Exists(fileName))
@@ -197,8 +197,8 @@ namespace RaldeRel.GUI
         /// <param name="dayFirst">Ignore</param>
         public static void SubmitToFile(int verb, bool dayFirst = false)
         {
-            // Only verb 1 is cached. dayFirst has no effect in this method.
-            if (verb != 1)
+            // Only Restore is cached. dayFirst has no effect in this method.
+            if (verb != FileUsageFlag.Restore)
             {
                 return;
             }

@@ -63,7 +63,7 @@ namespace RaldeRel.GUI
             }
             // Read after the language lookup so the caption follows the title label.
             this.Text = this.lblTips.Text;
-            // Focus on OK lets Enter, key character 13, reach btnOK_KeyPress.
+            // Focus on OK lets Enter reach btnOK_KeyPress.
             this.btnOK.Focus();
         }
 
@@ -74,7 +74,7 @@ namespace RaldeRel.GUI
 
         private void FormWarn_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 btnOK_Click(null,null);
             }
@@ -82,7 +82,7 @@ namespace RaldeRel.GUI
 
         private void btnOK_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 this.Close();
             }
