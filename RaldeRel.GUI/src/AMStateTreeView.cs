@@ -298,6 +298,31 @@ namespace RaldeRel.GUI
         private List<string> selectedDirectory = new List<string>();
 
         /// <summary>
+        /// Adds the node of one subfolder under PNode, for both loaders.
+        /// </summary>
+        private AMTreeNode AddChildNode(AMTreeNode PNode, string item, List<string> selectedDirs)
+        {
+            // The name is the text after the last backslash: C:\Data\Logs gives Logs. With
+            // no backslash the whole path is used.
+            string PName = item.Substring(item.LastIndexOf("\\") + 1);
+            AMTreeNode childNode = new AMTreeNode(PName);
+            childNode.Tag = item;
+            // A checked parent makes every new child checked; otherwise each child's state
+            // comes from the stored selected paths.
+            childNode.Checked = PNode.Checked;
+            PNode.Nodes.Add(childNode);
+            if (childNode.Checked)
+            {
+                childNode.StateImageIndex = (int)CheckedState.Checked;
+            }
+            else
+            {
+                SetNodeState(childNode, item, selectedDirs);
+            }
+            return childNode;
+        }
+
+        /// <summary>
         /// Loads one level of subfolders when a placeholder node is opened. If path cannot be
         /// listed, it returns with the children added so far, so an unreadable folder opens empty.
         /// </summary>
@@ -308,23 +333,7 @@ namespace RaldeRel.GUI
                 string[] ChildPaths = Directory.GetDirectories(path);
                 foreach (string item in ChildPaths)
                 {
-                    // The name is the text after the last backslash: C:\Data\Logs gives Logs. With
-                    // no backslash the whole path is used.
-                    string PName = item.Substring(item.LastIndexOf("\\") + 1);
-                    AMTreeNode childNode = new AMTreeNode(PName);
-                    childNode.Tag = item;
-                    // A checked parent makes every new child checked; otherwise each child's state
-                    // comes from the stored selected paths.
-                    childNode.Checked = PNode.Checked;
-                    PNode.Nodes.Add(childNode);
-                    if (childNode.Checked)
-                    {
-                        childNode.StateImageIndex = (int)CheckedState.Checked;
-                    }
-                    else
-                    {
-                        SetNodeState(childNode, item, selectedDirectory);
-                    }
+                    AMTreeNode childNode = AddChildNode(PNode, item, selectedDirectory);
                     // Both sides are lower-cased, matching how desktop is stored.
                     if (item.ToLower().EndsWith("$recycle.bin"))
                     {
@@ -441,20 +450,7 @@ namespace RaldeRel.GUI
                 }
                 foreach (string item in ChildPaths)
                 {
-                    string PName = item.Substring(item.LastIndexOf("\\") + 1);
-                    AMTreeNode childNode = new AMTreeNode(PName);
-                    childNode.Tag = item;
-                    // As in the lazy loader, a checked parent makes every child checked.
-                    childNode.Checked = PNode.Checked;
-                    PNode.Nodes.Add(childNode);
-                    if (childNode.Checked)
-                    {
-                        childNode.StateImageIndex = (int)CheckedState.Checked;
-                    }
-                    else
-                    {
-                        SetNodeState(childNode, item, selectedDirs);
-                    }
+                    AMTreeNode childNode = AddChildNode(PNode, item, selectedDirs);
                     AddChild(childNode, item, deep, selectedDirs);
                 }
             }
